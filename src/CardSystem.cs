@@ -64,7 +64,7 @@ public class CardSystem : MonoBehaviour
     }
     public void ResetCounter() //invoked after shuffle to reset the counter to back to the beginning
     {
-        clickCount = 1;
+        clickCount = 0;
         anim.SetBool("reshuffle", true);
     }
     

@@ -84,7 +84,10 @@ public class JobTests
         deck.ResetCounter();
         Assert.Equal(10, deck.cardArr.Distinct().Count());
         Assert.Equal(Dealt(deck.cardArr[0]), CardsOnScreen().Last());
+        Assert.Equal(0, deck.clickCount);
         Assert.True(deck.endOfDeck.GetComponent<Animator>().GetBool("reshuffle"));
+        deck.NextCard();
+        Assert.Equal(Dealt(deck.cardArr[1]), CardsOnScreen().Last());
     }
 
     [Fact]
