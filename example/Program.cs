@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using TMPro;
@@ -45,9 +46,20 @@ public static class Program
         scripts.Add(new GameObject("SceneTransition").AddComponent<SceneTransition>());
         scripts.Add(new GameObject("AdLoader").AddComponent<AdLoader>());
 
+        // A Start that returns IEnumerator is a coroutine: it runs to its first yield, then a step a frame,
+        // unless it yields a WaitUntil whose predicate is still false; frames run until every one has finished.
+        List<IEnumerator> routines = new List<IEnumerator>();
         foreach(MonoBehaviour script in scripts)
         {
-            script.GetType().GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(script, null);
+            if(script.GetType().GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(script, null) is IEnumerator routine && routine.MoveNext())
+            {
+                routines.Add(routine);
+            }
+        }
+        while(routines.Count > 0)
+        {
+            Time.frameCount++;
+            routines.RemoveAll(routine => (!(routine.Current is WaitUntil wait) || wait.predicate()) && !routine.MoveNext());
         }
         return scripts;
     }

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.Advertisements;
 
@@ -9,10 +10,13 @@ public class AdLoader : MonoBehaviour
     string gameId = "YOUR_GAME_ID";
 
     // Start is called before the first frame update
-    void Start()
+    IEnumerator Start()
     {
         // The second argument is Unity Ads' test mode flag.
         Advertisement.Initialize(gameId, true);
+
+        // The placement loads frames after initialization, so the startup ad waits for it.
+        yield return new WaitUntil(() => Advertisement.IsReady("video"));
 
         if(Advertisement.IsReady("video"))
         {

@@ -119,6 +119,23 @@ namespace UnityEngine
         }
     }
 
+    // The frame clock: the example advances it.
+    public static class Time
+    {
+        public static int frameCount;
+    }
+
+    // Holds a coroutine until predicate is true.
+    public class WaitUntil
+    {
+        public readonly Func<bool> predicate;
+
+        public WaitUntil(Func<bool> predicate)
+        {
+            this.predicate = predicate;
+        }
+    }
+
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute
     {
