@@ -44,7 +44,7 @@ public class JobTests
     public void StartDealsOneCardOfTheShuffledDeck()
     {
         CardSystem deck = Script<CardSystem>();
-        Assert.Equal(deck.cardArr.Length, deck.cardArr.Distinct().Count());
+        Assert.Equal(10, deck.cardArr.Distinct().Count());
         Assert.Equal(new[] { Dealt(deck.cardArr[0]) }, CardsOnScreen());
         Assert.Equal(0, deck.clickCount);
     }
@@ -71,7 +71,7 @@ public class JobTests
         deck.NextCard();
         Assert.True(refresh.GetBool("endOfDeck"));
         Assert.Equal(deck.cardArr.Length - 1, deck.clickCount);
-        Assert.Equal(new[] { Dealt(deck.cardArr[deck.cardArr.Length - 1]) }, CardsOnScreen());
+        Assert.Equal(new[] { Dealt(deck.cardArr[9]) }, CardsOnScreen());
     }
 
     [Fact]
@@ -82,7 +82,7 @@ public class JobTests
         deck.NextCard();
         deck.CardShuffle();
         deck.ResetCounter();
-        Assert.Equal(deck.cardArr.Length, deck.cardArr.Distinct().Count());
+        Assert.Equal(10, deck.cardArr.Distinct().Count());
         Assert.Equal(Dealt(deck.cardArr[0]), CardsOnScreen().Last());
         Assert.Equal(0, deck.clickCount);
         Assert.True(deck.endOfDeck.GetComponent<Animator>().GetBool("reshuffle"));
